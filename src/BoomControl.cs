@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Player projectile; on hitting an Enemy it tints it green, removes its NavMeshAgent so it stops
-/// moving, and sends Hited before destroying itself.
+/// moving, and sends Hited. Any hit destroys it.
 /// </summary>
 public class BoomControl : MonoBehaviour
 {
@@ -21,8 +21,8 @@ public class BoomControl : MonoBehaviour
             Destroy(obj.gameObject.GetComponent<UnityEngine.AI.NavMeshAgent>());
             // SendMessage throws if no component on the enemy object has a Hited method.
             obj.gameObject.SendMessage("Hited");
-            Destroy(gameObject);
 
         }
+        Destroy(gameObject);
     }
 }

@@ -11,7 +11,7 @@ public class BoomControlE : MonoBehaviour
         GetComponent<Rigidbody>().AddTorque(transform.up * 1000);
     }
     /// <summary>
-    /// Enemy projectile; only the Player tag reacts, and anything else is hit without effect.
+    /// Enemy projectile; only the Player tag reacts, and any hit destroys it.
     /// </summary>
     private void OnCollisionEnter(Collision obj)
     {
@@ -21,6 +21,7 @@ public class BoomControlE : MonoBehaviour
             // Build index 1 is the scene loaded when the player is hit.
             SceneManager.LoadScene(1);
         }
+        Destroy(gameObject);
 
     }
 }

@@ -34,15 +34,17 @@ public class GameTests
         Assert.Equal((Vector3.UnitX, 3), (enemy.GetComponent<NavMeshAgent>().destination, scene.Count));
         Frame(0);
         Hit(scene[3], enemy);
+        Hit(scene[3], test);
         Frames(24);
-        Assert.Equal(4, scene.Count);
+        Assert.Equal(3, scene.Count);
     }
 
     [Fact]
     public void EnemyBoomOnPlayerEndsRound()
     {
-        Frames(9);
-        Hit(scene[3], enemy);
+        Frame(0);
+        Frames(8);
+        Hit(scene[3], test);
         Assert.Null(loaded);
         Hit(scene[3], player);
         Assert.Equal(1, loaded);
